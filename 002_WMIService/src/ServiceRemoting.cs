@@ -1,0 +1,248 @@
+using System;
+
+using System.Runtime.Remoting;
+using System.Runtime.Serialization.Formatters;
+using System.Runtime.Remoting.Channels;
+using System.Runtime.Remoting.Channels.Ipc;
+
+using System.Timers;
+
+using System.Collections;
+
+using WMIInterface;
+
+public delegate void WMIClassEventIssue(int EventType);
+
+namespace WMIService
+{
+	public class ServiceRemoting : MarshalByRefObject, WMIServiceRemotingInterface
+	{
+		static ArrayList WMIAlerts = null;
+
+		public unsafe WMI *		m_WMI;
+		public unsafe CSetupDI* m_SetupDI;
+			
+		public bool WMISetDeviceStatus(int iDeviceType, bool bEnabled)
+		{
+
+			unsafe
+			{
+
+				return BOOL.BOOL( WMIPkg.NET.WMISetDeviceStatus(m_WMI, iDeviceType, BOOL.BOOL(bEnabled)) );
+
+			}
+
+		}
+		public bool SetDeviceValue(int iDeviceType, uint ulValue)
+		{
+			bool bResult = false;
+			unsafe
+			{
+
+				bResult = WMIPkg.NET.SetDeviceValue(m_WMI, iDeviceType, ulValue);
+
+			}
+
+			return bResult;
+		}
+		public int GetProcessorVendor()
+		{
+			int vender = 0;
+
+
+			unsafe
+			{
+				int ret;
+				ret = WMIPkg.NET.GetProcessorVendor(m_WMI);
+				vender = ret;
+			}
+
+			return vender;
+		}
+		public bool SupportEIST()
+		{
+			bool ret = false;
+			unsafe
+			{
+
+				ret = WMIPkg.NET.SupportEIST(m_WMI);
+
+
+			}
+
+			return ret;
+		}
+		public byte ReadPowerPlane(byte bPlaneIndex)
+		{
+			byte bStatus = 0;
+			unsafe
+			{
+
+
+				WMIPkg.NET.ReadPowerPlane(m_WMI, bPlaneIndex,  bStatus);
+			}
+
+			return bStatus;
+		}
+		public bool WritePowerPlane(byte bPlaneIndex, byte bState)
+		{
+			bool bResult = false;
+
+			unsafe
+			{
+				bResult = WMIPkg.NET.WritePowerPlane(m_WMI, bPlaneIndex, bState);
+			}
+			
+			return bResult;
+		}
+		public bool IsAlririoPlatform()
+		{
+			bool ret = false;
+			unsafe
+			{
+
+				ret = WMIPkg.NET.IsAlririoPlatform(m_WMI);
+				
+				
+			}
+
+			return ret;
+		}
+		public bool WriteSBThrolle(UInt32 uLevel)
+		{
+			bool ret = false;
+
+			unsafe
+			{
+
+				ret = WMIPkg.NET.WriteSBThrolle(m_WMI, uLevel);
+			}
+
+			return ret;
+		}
+		public bool WriteC4OnC3(bool bEnabled)
+		{
+			bool bRet = false;
+
+			unsafe
+			{
+
+				bRet = WMIPkg.NET.WriteC4OnC3( m_WMI, BOOL.BOOL(bEnabled) );
+			}
+
+
+			return bRet;
+		}
+		public bool SetupDISetDeviceStatus(int iDeviceClass, UInt32 DeviceIDs, int bEnabled)
+		{
+			bool bRet = false;
+			unsafe
+			{
+
+				bRet = BOOL.BOOL( WMIPkg.NET.SetupDISetDeviceStatus(m_SetupDI, iDeviceClass, DeviceIDs, bEnabled) );
+
+			}
+
+			return bRet;
+		}
+		public bool SetupDIGetDeviceStatus(int iDeviceClass, UInt32 DeviceIDs)
+		{
+			bool bRet = false;
+			unsafe
+			{
+				bRet = BOOL.BOOL( WMIPkg.NET.SetupDIGetDeviceStatus( m_SetupDI, iDeviceClass, DeviceIDs) );
+
+			}
+
+			return bRet;
+		}
+		public bool SetupDISetDeviceEnabled ( ref WMIInterface.ePowerDeviceNode DeviceNode, int bEnabled )
+		{
+			bool bRet = false;
+
+			unsafe
+			{
+
+				WMIPkg.NET.SetupDISetDeviceEnabled(m_SetupDI, DeviceNode, bEnabled);
+				bRet = BOOL.BOOL(bEnabled);
+
+			}
+
+
+			return bRet;
+		}
+		public bool WMIGetDeviceExist(int iDeviceType)
+		{
+			unsafe
+			{
+				switch(iDeviceType)
+				{
+					case 1:
+						return (m_WMI->ulDeviceMapping & 7) != 0;
+
+					case 5:
+						return (m_WMI->ulDeviceMapping & 16) != 0;
+
+					case 11:
+						return (m_WMI->ulDeviceMapping & 64) != 0;
+
+					case 12:
+						return m_WMI->ulDevice3G != 0;
+
+					default:
+						break;
+				}
+
+				return false;
+			}
+		}
+		public bool SetupDIGetDeviceExist(int iDeviceClass, UInt32 DeviceIDs)
+		{
+			bool bRet = false;
+			unsafe
+			{
+				bRet = BOOL.BOOL( WMIPkg.NET.SetupDIGetDeviceExist(m_SetupDI, iDeviceClass, DeviceIDs) );
+
+			}
+			return bRet;
+		}
+		public event RemoteAlert RemoteAlertEvent;
+
+		static public void Alert(int EventType)
+		{
+			object alertobject;
+
+			// check the list of Alert objects            
+			ServiceRemoting alert = (ServiceRemoting)WMIAlerts[0];
+	
+			// if multicast delegate referenced isn't null
+			//  enumerate all of the delegates in its invocation
+			//  list and fire each object async.
+			if(alert.RemoteAlertEvent != null)
+			{
+				Delegate[] list;
+           
+				list = alert.RemoteAlertEvent.GetInvocationList();
+				IEnumerator ie = list.GetEnumerator();
+            
+				RemoteAlert delegateinstance;
+				IAsyncResult asyncresult;
+				while (ie.MoveNext()) 
+				{
+					delegateinstance = ie.Current as RemoteAlert;
+					asyncresult = delegateinstance.BeginInvoke (EventType, null, null);
+				}
+			}
+		}
+
+		public override Object InitializeLifetimeService()
+		{
+			System.Runtime.Remoting.Lifetime.ILease Lease = (System.Runtime.Remoting.Lifetime.ILease)base.InitializeLifetimeService();
+			if(Lease.CurrentState == System.Runtime.Remoting.Lifetime.LeaseState.Initial)
+			{
+				Lease.InitialLeaseTime = TimeSpan.Zero;
+			}
+			return Lease;
+		}
+	}
+}

@@ -1,0 +1,15 @@
+using System.Runtime.InteropServices;
+
+namespace Wlan
+{
+   /// <summary>
+   /// A 16-byte list header; the long field gives it 8-byte alignment.
+   /// </summary>
+   [System.Runtime.CompilerServices.NativeCppClass(), Microsoft.VisualC.MiscellaneousBits(
+   65), Microsoft.VisualC.DebugInfoInPDB(), StructLayout(LayoutKind.Sequential, Size = 16
+   )]
+   internal struct _ENET_AUTH_CIPHER_PAIR_LIST
+   {
+      private long data;
+   }
+}
