@@ -21,7 +21,98 @@ namespace WMIService
 
 		public unsafe WMI *		m_WMI;
 		public unsafe CSetupDI* m_SetupDI;
-			
+
+		public ServiceRemoting()
+		{
+			// Alert is static: it reaches the subscribers through the published instance.
+			WMIAlerts = new ArrayList();
+			WMIAlerts.Add(this);
+		}
+
+		public bool WMIGetDeviceStatus(int iDeviceType)
+		{
+			unsafe
+			{
+				return BOOL.BOOL( WMIPkg.NET.WMIGetDeviceStatus(m_WMI, iDeviceType) );
+			}
+		}
+		public int WMIGetPCICount(int nPCIDeviceType)
+		{
+			unsafe
+			{
+				return WMIPkg.NET.WMIGetPCICount(m_WMI, nPCIDeviceType);
+			}
+		}
+		public int WMIGetPCIBusNumber(int nPCIDeviceType, int nIndex)
+		{
+			unsafe
+			{
+				return WMIPkg.NET.WMIGetPCIBusNumber(m_WMI, nPCIDeviceType, nIndex);
+			}
+		}
+		public int WMIGetPCIDeviceNumber(int nPCIDeviceType, int nIndex)
+		{
+			unsafe
+			{
+				return WMIPkg.NET.WMIGetPCIDeviceNumber(m_WMI, nPCIDeviceType, nIndex);
+			}
+		}
+		public int WMIGetPCIFunctionNumber(int nPCIDeviceType, int nIndex)
+		{
+			unsafe
+			{
+				return WMIPkg.NET.WMIGetPCIFunctionNumber(m_WMI, nPCIDeviceType, nIndex);
+			}
+		}
+		public uint GetDeviceValue(int iDeviceType)
+		{
+			unsafe
+			{
+				return WMIPkg.NET.GetDeviceValue(m_WMI, iDeviceType);
+			}
+		}
+		public string GetPlatformType()
+		{
+			unsafe
+			{
+				return WMIPkg.NET.GetPlatformType(m_WMI);
+			}
+		}
+		public uint GetMaxBrightness()
+		{
+			unsafe
+			{
+				return WMIPkg.NET.GetMaxBrightness(m_WMI);
+			}
+		}
+		public bool SetAeroGlass(bool bEnable)
+		{
+			unsafe
+			{
+				return WMIPkg.NET.SetAeroGlass(m_WMI, BOOL.BOOL(bEnable));
+			}
+		}
+		public uint ReadSBThrottle()
+		{
+			unsafe
+			{
+				return WMIPkg.NET.ReadSBThrottle(m_WMI);
+			}
+		}
+		public bool ReadC4OnC3()
+		{
+			unsafe
+			{
+				return BOOL.BOOL( WMIPkg.NET.ReadC4OnC3(m_WMI) );
+			}
+		}
+		public bool SetupDIGetDeviceEnabled(ref WMIInterface.ePowerDeviceNode DeviceNode)
+		{
+			unsafe
+			{
+				return BOOL.BOOL( WMIPkg.NET.SetupDIGetDeviceEnabled(m_SetupDI, DeviceNode) );
+			}
+		}
 		public bool WMISetDeviceStatus(int iDeviceType, bool bEnabled)
 		{
 
@@ -79,7 +170,7 @@ namespace WMIService
 			{
 
 
-				WMIPkg.NET.ReadPowerPlane(m_WMI, bPlaneIndex,  bStatus);
+				WMIPkg.NET.ReadPowerPlane(m_WMI, bPlaneIndex, ref bStatus);
 			}
 
 			return bStatus;
