@@ -187,7 +187,7 @@ public class WMIServiceLifetimeTests
 		{
 			service.Signal("USR1");
 			service.Signal("USR2");
-			Assert.Equal(1, service.Remote.ReadPowerPlane(7) + 1);
+			Assert.Equal("Notebook", service.Remote.GetPlatformType());
 			service.Signal("TERM");
 			Assert.True(service.Host.WaitForExit(10000));
 			Assert.Throws<RemotingException>(() => service.Remote.GetPlatformType());

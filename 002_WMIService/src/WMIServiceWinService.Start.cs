@@ -53,7 +53,6 @@ namespace WMIService
 				{
 					WMIPkg.NET.UninitWMI(myRemote.m_WMI);
 					Marshal.FreeHGlobal((IntPtr)myRemote.m_WMI);
-					WMIPkg.NET.UninitSetupDI(myRemote.m_SetupDI);
 					Marshal.FreeHGlobal((IntPtr)myRemote.m_SetupDI);
 				}
 				myRemote = null;

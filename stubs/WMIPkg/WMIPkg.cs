@@ -13,7 +13,6 @@ public struct WMI
 
 public struct CSetupDI
 {
-	public int iDeviceCount;
 }
 
 namespace WMIPkg
@@ -72,12 +71,6 @@ namespace WMIPkg
 				{ Key(2, 0x0150), new SetupDIDevice() },
 				{ Key(3, 0x2A42), new SetupDIDevice() },
 			};
-			pSetupDI->iDeviceCount = s_SetupDIDevices.Count;
-		}
-
-		public static void UninitSetupDI(CSetupDI* pSetupDI)
-		{
-			pSetupDI->iDeviceCount = 0;
 		}
 
 		public static int WMIGetDeviceStatus(WMI* pWMI, int iDeviceType)

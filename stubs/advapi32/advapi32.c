@@ -137,8 +137,7 @@ void *CreateService(void *scm, const char *name, const char *display, unsigned i
 	const char *password)
 {
 	record r;
-	if (!is_manager(scm) || name == NULL || *name == '\0' || strlen(name) >= sizeof r.name
-		|| strchr(name, '/') != NULL || path == NULL || load(name, &r))
+	if (!is_manager(scm) || name == NULL || *name == '\0' || path == NULL || load(name, &r))
 		return NULL;
 	memset(&r, 0, sizeof r);
 	snprintf(r.name, sizeof r.name, "%s", name);
