@@ -160,6 +160,7 @@ namespace InstallUtil
 						// The StartService result is ignored, so install is reported as successful
 						// even if the first start fails.
 						if (st == SERVICE_AUTO_START) StartService(sc, 0, null);
+						CloseServiceHandle(sc);
 						CloseServiceHandle(scm);
 						return true;
 					}
@@ -217,6 +218,7 @@ namespace InstallUtil
 						bool result = false;
 						// DeleteService returns nonzero on success.
 						if (DeleteService(hService) > 0) result = true;
+						CloseServiceHandle(hService);
 						CloseServiceHandle(scm);
 						return result;
 					}

@@ -24,19 +24,20 @@ namespace Wlan
 
 	   unsafe public _WLAN_RET Uninit() 
 	   {  
-		   // The stop event is closed but the field keeps its old value, so a second Uninit would
-		   // close the same handle again.
+		   // The stop event is closed and its field cleared, so a second Uninit does not close
+		   // the same handle again.
 		   void* pHandle = m_hAcmScanStopEvt;
 		   if (pHandle != null)
 		   {
 			   Module1.CloseHandle(pHandle);
+			   m_hAcmScanStopEvt = null;
 		   }
-		   // The callback info block is deleted, yet the field is not cleared, so it must not be
-		   // read after Uninit.
+		   // The callback info block is deleted and its field cleared, so it is deleted only once.
 		   _ENET_CALLBACK_COMPOSITE_INFO* pCallbackInfo = m_pCallbackCompositeInfo;
 		   if (pCallbackInfo != null)
 		   {
 			   Module1.delete((void*)pCallbackInfo);
+			   m_pCallbackCompositeInfo = null;
 		   }
 		   _WLAN_INTERFACE_INFO_LIST* pIfaceInfoList = m_pInterfaceList;
 		   if (pIfaceInfoList != null)
@@ -125,6 +126,7 @@ namespace Wlan
 
       protected virtual void Dispose( bool disposing )
       {   
+         Uninit();
       }
 
       public void Dispose() 
