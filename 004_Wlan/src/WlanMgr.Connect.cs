@@ -15,12 +15,12 @@ namespace Wlan
       {
          uint dwNegotiatedVersion = 0;
          void* hClientHandle = null;
-         if (Module1.WlanOpenHandle(2, null, &dwNegotiatedVersion, &hClientHandle) != 0)
+         if (NativeMethods.WlanOpenHandle(2, null, &dwNegotiatedVersion, &hClientHandle) != 0)
             return _WLAN_RET.eNM_DRIVER_ERROR;
          _WLAN_INTERFACE_INFO_LIST* pIfaceInfoList = null;
-         if (Module1.WlanEnumInterfaces(hClientHandle, null, &pIfaceInfoList) != 0)
+         if (NativeMethods.WlanEnumInterfaces(hClientHandle, null, &pIfaceInfoList) != 0)
          {
-            Module1.WlanCloseHandle(hClientHandle, null);
+            NativeMethods.WlanCloseHandle(hClientHandle, null);
             return _WLAN_RET.eNM_DRIVER_ERROR;
          }
          m_hClientHandle = hClientHandle;
@@ -47,7 +47,7 @@ namespace Wlan
             *(int*)p = 0; // wlan_connection_mode_profile
             *(char**)(p + 8) = pProfile;
             *(int*)(p + 32) = 1; // dot11_BSS_type_infrastructure
-            dwResult = Module1.WlanConnect(m_hClientHandle, pInterfaceGuid, &connectionParameters, null);
+            dwResult = NativeMethods.WlanConnect(m_hClientHandle, pInterfaceGuid, &connectionParameters, null);
          }
          if (dwResult == 0)
             return _WLAN_RET.eNM_OK;

@@ -29,14 +29,14 @@ namespace Wlan
 		   void* pHandle = m_hAcmScanStopEvt;
 		   if (pHandle != null)
 		   {
-			   Module1.CloseHandle(pHandle);
+			   NativeMethods.CloseHandle(pHandle);
 			   m_hAcmScanStopEvt = null;
 		   }
 		   // The callback info block is deleted and its field cleared, so it is deleted only once.
 		   _ENET_CALLBACK_COMPOSITE_INFO* pCallbackInfo = m_pCallbackCompositeInfo;
 		   if (pCallbackInfo != null)
 		   {
-			   Module1.delete((void*)pCallbackInfo);
+			   NativeMethods.delete((void*)pCallbackInfo);
 			   m_pCallbackCompositeInfo = null;
 		   }
 		   _WLAN_INTERFACE_INFO_LIST* pIfaceInfoList = m_pInterfaceList;
@@ -44,12 +44,12 @@ namespace Wlan
 		   {
 			   // The interface list came from the Native Wifi API, so it goes back through
 			   // WlanFreeMemory rather than delete.
-			   Module1.WlanFreeMemory(pIfaceInfoList);
+			   NativeMethods.WlanFreeMemory(pIfaceInfoList);
 			   m_pInterfaceList = null;
 		   }
 		   // On a close failure the client handle is kept, so a later Uninit can try again; the
 		   // memory above is released either way.
-		   if(Module1.WlanCloseHandle(m_hClientHandle, null) != 0)
+		   if(NativeMethods.WlanCloseHandle(m_hClientHandle, null) != 0)
 			   return _WLAN_RET.eNM_DRIVER_ERROR;
 		   m_hClientHandle = null;
 		   return _WLAN_RET.eNM_OK;
@@ -79,7 +79,7 @@ namespace Wlan
 		   _ENET_INTERFACE_CAPABILITY* pInterfaceCapbilities = *ppInterfaceCapbilities;
 		   if (pInterfaceCapbilities != null)
 		   {
-			   Module1.delete((void*)pInterfaceCapbilities);
+			   NativeMethods.delete((void*)pInterfaceCapbilities);
 			   *ppInterfaceCapbilities = null;
 		   }
 	   }
@@ -92,7 +92,7 @@ namespace Wlan
 		  _ENET_CONNECTION_ATTRIBUTES* pConnectionAttributes = *ppConnectionAttributes;
 		  if (pConnectionAttributes != null)
 		  {
-			  Module1.delete((void*)pConnectionAttributes);
+			  NativeMethods.delete((void*)pConnectionAttributes);
 			  *ppConnectionAttributes = null;
 		  }
 	   }
@@ -118,7 +118,7 @@ namespace Wlan
 	   unsafe public void eNMFreeScanList(uint dwpScanList) 
 	   {
 		   // The scan list pointer is deleted but the caller's copy is left as it is.
-		   Module1.delete((void*)dwpScanList);
+		   NativeMethods.delete((void*)dwpScanList);
 	   }
 	
 

@@ -5,7 +5,7 @@ namespace Wlan
    /// <summary>
    /// The module's native calls: the kernel, the Native Wifi API and the C runtime's release.
    /// </summary>
-   internal static unsafe class Module1
+   internal static unsafe class NativeMethods
    {
       [DllImport("kernel32.dll")]
       internal static extern int CloseHandle(void* hObject);
