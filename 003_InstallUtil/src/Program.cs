@@ -104,7 +104,7 @@ namespace InstallUtil
 
 		[DllImport("advapi32.dll", CharSet = CharSet.Auto, SetLastError = true)]
 		public static extern IntPtr CreateService(IntPtr hSCManager, string lpServiceName, string lpDisplayName,
-			uint dwDesiredAccess, uint dwSerivceType, uint dwStartType, uint dwErrorControl,
+			uint dwDesiredAccess, uint dwServiceType, uint dwStartType, uint dwErrorControl,
 			string lpBinaryPathName, string lpLoadOrderGroup, Int32 lpdwTagId,
 			string lpDependencies, string lpServiceStartName, string lpPassword);
 

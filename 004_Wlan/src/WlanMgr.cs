@@ -75,12 +75,12 @@ namespace Wlan
 	   {
 		   // The uint carries the address of a pointer slot; the slot is set to null after delete,
 		   // so a repeated call is harmless.
-		   _ENET_INTERFACE_CAPABILITY** ppInterfaceCapbilities = (_ENET_INTERFACE_CAPABILITY**)dwCapability;
-		   _ENET_INTERFACE_CAPABILITY* pInterfaceCapbilities = *ppInterfaceCapbilities;
-		   if (pInterfaceCapbilities != null)
+		   _ENET_INTERFACE_CAPABILITY** ppInterfaceCapabilities = (_ENET_INTERFACE_CAPABILITY**)dwCapability;
+		   _ENET_INTERFACE_CAPABILITY* pInterfaceCapabilities = *ppInterfaceCapabilities;
+		   if (pInterfaceCapabilities != null)
 		   {
-			   NativeMethods.delete((void*)pInterfaceCapbilities);
-			   *ppInterfaceCapbilities = null;
+			   NativeMethods.delete((void*)pInterfaceCapabilities);
+			   *ppInterfaceCapabilities = null;
 		   }
 	   }
 
