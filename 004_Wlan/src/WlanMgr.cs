@@ -36,7 +36,7 @@ namespace Wlan
 		   _ENET_CALLBACK_COMPOSITE_INFO* pCallbackInfo = m_pCallbackCompositeInfo;
 		   if (pCallbackInfo != null)
 		   {
-			   NativeMethods.delete((void*)pCallbackInfo);
+			   NativeMethods.delete(pCallbackInfo);
 			   m_pCallbackCompositeInfo = null;
 		   }
 		   _WLAN_INTERFACE_INFO_LIST* pIfaceInfoList = m_pInterfaceList;
@@ -79,7 +79,7 @@ namespace Wlan
 		   _ENET_INTERFACE_CAPABILITY* pInterfaceCapabilities = *ppInterfaceCapabilities;
 		   if (pInterfaceCapabilities != null)
 		   {
-			   NativeMethods.delete((void*)pInterfaceCapabilities);
+			   NativeMethods.delete(pInterfaceCapabilities);
 			   *ppInterfaceCapabilities = null;
 		   }
 	   }
@@ -92,7 +92,7 @@ namespace Wlan
 		  _ENET_CONNECTION_ATTRIBUTES* pConnectionAttributes = *ppConnectionAttributes;
 		  if (pConnectionAttributes != null)
 		  {
-			  NativeMethods.delete((void*)pConnectionAttributes);
+			  NativeMethods.delete(pConnectionAttributes);
 			  *ppConnectionAttributes = null;
 		  }
 	   }
