@@ -126,42 +126,24 @@ namespace WMIService
 		}
 		public bool SetDeviceValue(int iDeviceType, uint ulValue)
 		{
-			bool bResult = false;
 			unsafe
 			{
-
-				bResult = WMIPkg.NET.SetDeviceValue(m_WMI, iDeviceType, ulValue);
-
+				return WMIPkg.NET.SetDeviceValue(m_WMI, iDeviceType, ulValue);
 			}
-
-			return bResult;
 		}
 		public int GetProcessorVendor()
 		{
-			int vender = 0;
-
-
 			unsafe
 			{
-				int ret;
-				ret = WMIPkg.NET.GetProcessorVendor(m_WMI);
-				vender = ret;
+				return WMIPkg.NET.GetProcessorVendor(m_WMI);
 			}
-
-			return vender;
 		}
 		public bool SupportEIST()
 		{
-			bool ret = false;
 			unsafe
 			{
-
-				ret = WMIPkg.NET.SupportEIST(m_WMI);
-
-
+				return WMIPkg.NET.SupportEIST(m_WMI);
 			}
-
-			return ret;
 		}
 		public byte ReadPowerPlane(byte bPlaneIndex)
 		{
@@ -177,90 +159,53 @@ namespace WMIService
 		}
 		public bool WritePowerPlane(byte bPlaneIndex, byte bState)
 		{
-			bool bResult = false;
-
 			unsafe
 			{
-				bResult = WMIPkg.NET.WritePowerPlane(m_WMI, bPlaneIndex, bState);
+				return WMIPkg.NET.WritePowerPlane(m_WMI, bPlaneIndex, bState);
 			}
-			
-			return bResult;
 		}
 		public bool IsAlririoPlatform()
 		{
-			bool ret = false;
 			unsafe
 			{
-
-				ret = WMIPkg.NET.IsAlririoPlatform(m_WMI);
-				
-				
+				return WMIPkg.NET.IsAlririoPlatform(m_WMI);
 			}
-
-			return ret;
 		}
 		public bool WriteSBThrolle(UInt32 uLevel)
 		{
-			bool ret = false;
-
 			unsafe
 			{
-
-				ret = WMIPkg.NET.WriteSBThrolle(m_WMI, uLevel);
+				return WMIPkg.NET.WriteSBThrolle(m_WMI, uLevel);
 			}
-
-			return ret;
 		}
 		public bool WriteC4OnC3(bool bEnabled)
 		{
-			bool bRet = false;
-
 			unsafe
 			{
-
-				bRet = WMIPkg.NET.WriteC4OnC3( m_WMI, BOOL.BOOL(bEnabled) );
+				return WMIPkg.NET.WriteC4OnC3( m_WMI, BOOL.BOOL(bEnabled) );
 			}
-
-
-			return bRet;
 		}
 		public bool SetupDISetDeviceStatus(int iDeviceClass, UInt32 DeviceIDs, int bEnabled)
 		{
-			bool bRet = false;
 			unsafe
 			{
-
-				bRet = BOOL.BOOL( WMIPkg.NET.SetupDISetDeviceStatus(m_SetupDI, iDeviceClass, DeviceIDs, bEnabled) );
-
+				return BOOL.BOOL( WMIPkg.NET.SetupDISetDeviceStatus(m_SetupDI, iDeviceClass, DeviceIDs, bEnabled) );
 			}
-
-			return bRet;
 		}
 		public bool SetupDIGetDeviceStatus(int iDeviceClass, UInt32 DeviceIDs)
 		{
-			bool bRet = false;
 			unsafe
 			{
-				bRet = BOOL.BOOL( WMIPkg.NET.SetupDIGetDeviceStatus( m_SetupDI, iDeviceClass, DeviceIDs) );
-
+				return BOOL.BOOL( WMIPkg.NET.SetupDIGetDeviceStatus( m_SetupDI, iDeviceClass, DeviceIDs) );
 			}
-
-			return bRet;
 		}
 		public bool SetupDISetDeviceEnabled ( ref WMIInterface.ePowerDeviceNode DeviceNode, int bEnabled )
 		{
-			bool bRet = false;
-
 			unsafe
 			{
-
 				WMIPkg.NET.SetupDISetDeviceEnabled(m_SetupDI, DeviceNode, bEnabled);
-				bRet = BOOL.BOOL(bEnabled);
-
 			}
-
-
-			return bRet;
+			return BOOL.BOOL(bEnabled);
 		}
 		public bool WMIGetDeviceExist(int iDeviceType)
 		{
@@ -289,20 +234,15 @@ namespace WMIService
 		}
 		public bool SetupDIGetDeviceExist(int iDeviceClass, UInt32 DeviceIDs)
 		{
-			bool bRet = false;
 			unsafe
 			{
-				bRet = BOOL.BOOL( WMIPkg.NET.SetupDIGetDeviceExist(m_SetupDI, iDeviceClass, DeviceIDs) );
-
+				return BOOL.BOOL( WMIPkg.NET.SetupDIGetDeviceExist(m_SetupDI, iDeviceClass, DeviceIDs) );
 			}
-			return bRet;
 		}
 		public event RemoteAlert RemoteAlertEvent;
 
 		static public void Alert(int EventType)
 		{
-			object alertobject;
-
 			// check the list of Alert objects            
 			ServiceRemoting alert = (ServiceRemoting)WMIAlerts[0];
 	
@@ -317,11 +257,10 @@ namespace WMIService
 				IEnumerator ie = list.GetEnumerator();
             
 				RemoteAlert delegateinstance;
-				IAsyncResult asyncresult;
 				while (ie.MoveNext()) 
 				{
 					delegateinstance = ie.Current as RemoteAlert;
-					asyncresult = delegateinstance.BeginInvoke (EventType, null, null);
+					delegateinstance.BeginInvoke (EventType, null, null);
 				}
 			}
 		}

@@ -19,9 +19,6 @@ namespace WMIService
 		{
 			// This call  is required by the Windows.Forms Component Designer.
 			InitializeComponent();
-
-			IntPtr handle = this.ServiceHandle;
-
 		}
 
 

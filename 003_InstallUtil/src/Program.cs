@@ -310,11 +310,10 @@ namespace InstallUtil
 									else ret = 1;
 								else
 								{
-									int i = 0;
 									// Text that is not a number throws FormatException, which is
 									// reported as "failed to execute operation" and gives exit
 									// code 1.
-									i = Convert.ToInt32(args[2]);
+									int i = Convert.ToInt32(args[2]);
 									// Custom control codes must be in 128..255, e.g. "200" is sent
 									// while "5" or "300" is rejected.
 									if (i > 127 && i < 256)
